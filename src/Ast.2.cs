@@ -1,12 +1,17 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using FParsec;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using HashCompare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare;
 
 public static partial class Ast
 {
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.SumType)]
   public abstract partial class Pattern : IEquatable<Pattern>, IStructuralEquatable, IComparable<Pattern>, IComparable, IStructuralComparable
   {
     /// <summary>
@@ -224,5 +229,459 @@ public static partial class Ast
     /// CompareTo.
     /// </summary>
     public sealed override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly int _tag;
+
+    [DebuggerNonUserCode]
+    internal Pattern(int _tag)
+    {
+      this._tag = _tag;
+    }
+
+    public int Tag => _tag;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+    public static Pattern NewMatchVar(MatchVarRec item) => new MatchVar(item);
+
+    public bool IsMatchVar => _tag == 0;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+    public static Pattern NewMatchIntVal(Tuple<Tuple<Position, Position>, long> item) => new MatchIntVal(item);
+
+    public bool IsMatchIntVal => _tag == 1;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
+    public static Pattern NewMatchFloatVal(Tuple<Tuple<Position, Position>, double> item) => new MatchFloatVal(item);
+
+    public bool IsMatchFloatVal => _tag == 2;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
+    public static Pattern NewMatchValCon(MatchValConRec item) => new MatchValCon(item);
+
+    public bool IsMatchValCon => _tag == 3;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
+    public static Pattern NewMatchRecCon(MatchRecConRec item) => new MatchRecCon(item);
+
+    public bool IsMatchRecCon => _tag == 4;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
+    public static Pattern NewMatchUnderscore(Tuple<Tuple<Position, Position>, Unit> item) => new MatchUnderscore(item);
+
+    public bool IsMatchUnderscore => _tag == 5;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
+    public static Pattern NewMatchTuple(Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Pattern>>> item) => new MatchTuple(item);
+
+    public bool IsMatchTuple => _tag == 6;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
+    public static Pattern NewMatchUnit(Tuple<Tuple<Position, Position>, Unit> item) => new MatchUnit(item);
+
+    public bool IsMatchUnit => _tag == 7;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
+    public static Pattern NewMatchTrue(Tuple<Tuple<Position, Position>, Unit> item) => new MatchTrue(item);
+
+    public bool IsMatchTrue => _tag == 8;
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
+    public static Pattern NewMatchFalse(Tuple<Tuple<Position, Position>, Unit> item) => new MatchFalse(item);
+
+    public bool IsMatchFalse => _tag == 9;
+
+    [Serializable]
+    [SpecialName]
+    public class MatchVar : Pattern
+    {
+      internal readonly MatchVarRec item;
+
+      internal MatchVar(MatchVarRec item) : base(0)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
+      public MatchVarRec Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchIntVal : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, long> item;
+
+      internal MatchIntVal(Tuple<Tuple<Position, Position>, long> item) : base(1)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
+      public Tuple<Tuple<Position, Position>, long> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchFloatVal : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, double> item;
+
+      internal MatchFloatVal(Tuple<Tuple<Position, Position>, double> item) : base(2)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
+      public Tuple<Tuple<Position, Position>, double> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchValCon : Pattern
+    {
+      internal readonly MatchValConRec item;
+
+      internal MatchValCon(MatchValConRec item) : base(3)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
+      public MatchValConRec Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchRecCon : Pattern
+    {
+      internal readonly MatchRecConRec item;
+
+      internal MatchRecCon(MatchRecConRec item) : base(4)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 4, 0)]
+      public MatchRecConRec Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchUnderscore : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, Unit> item;
+
+      internal MatchUnderscore(Tuple<Tuple<Position, Position>, Unit> item) : base(5)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 5, 0)]
+      public Tuple<Tuple<Position, Position>, Unit> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchTuple : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Pattern>>> item;
+
+      internal MatchTuple(Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Pattern>>> item) : base(6)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 6, 0)]
+      public Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Pattern>>> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchUnit : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, Unit> item;
+
+      internal MatchUnit(Tuple<Tuple<Position, Position>, Unit> item) : base(7)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 7, 0)]
+      public Tuple<Tuple<Position, Position>, Unit> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchTrue : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, Unit> item;
+
+      internal MatchTrue(Tuple<Tuple<Position, Position>, Unit> item) : base(8)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 8, 0)]
+      public Tuple<Tuple<Position, Position>, Unit> Item => item;
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class MatchFalse : Pattern
+    {
+      internal readonly Tuple<Tuple<Position, Position>, Unit> item;
+
+      internal MatchFalse(Tuple<Tuple<Position, Position>, Unit> item) : base(9)
+      {
+        this.item = item;
+      }
+
+      [CompilationMapping(SourceConstructFlags.Field, 9, 0)]
+      public Tuple<Tuple<Position, Position>, Unit> Item => item;
+    }
+
+    public override string ToString()
+    {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Pattern, string>, Unit, string, string, Pattern>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(Pattern obj) => CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+
+    public int CompareTo(object obj) => CompareTo((Pattern) obj);
+
+    private static object ItemOf(Pattern pattern)
+    {
+      switch (pattern.Tag)
+      {
+        case 1: return ((MatchIntVal) pattern).item;
+        case 2: return ((MatchFloatVal) pattern).item;
+        case 3: return ((MatchValCon) pattern).item;
+        case 4: return ((MatchRecCon) pattern).item;
+        case 5: return ((MatchUnderscore) pattern).item;
+        case 6: return ((MatchTuple) pattern).item;
+        case 7: return ((MatchUnit) pattern).item;
+        case 8: return ((MatchTrue) pattern).item;
+        case 9: return ((MatchFalse) pattern).item;
+        default: return ((MatchVar) pattern).item;
+      }
+    }
+
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      Pattern other = obj as Pattern;
+      return other != null && _tag == other._tag && HashCompare.GenericEqualityWithComparerIntrinsic(comp, ItemOf(this), ItemOf(other));
+    }
+
+    /// <summary>
+    /// F# equivalence-relation equality, under which NaN equals itself.
+    /// </summary>
+    public bool Equals(Pattern obj)
+    {
+      return obj != null && _tag == obj._tag && HashCompare.GenericEqualityERIntrinsic(ItemOf(this), ItemOf(obj));
+    }
+
+    public sealed override bool Equals(object obj) => obj is Pattern pattern && Equals(pattern);
+  }
+
+  /// <summary>
+  /// A variable pattern: the variable's name.
+  /// </summary>
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.RecordType)]
+  public sealed class MatchVarRec : IEquatable<MatchVarRec>, IStructuralEquatable, IComparable<MatchVarRec>, IComparable, IStructuralComparable
+  {
+    public MatchVarRec(Tuple<Tuple<Position, Position>, string> varName)
+    {
+      this.varName = varName;
+    }
+
+    [CompilationMapping(SourceConstructFlags.Field, 0)]
+    public Tuple<Tuple<Position, Position>, string> varName { get; }
+
+    public override string ToString()
+    {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MatchVarRec, string>, Unit, string, string, MatchVarRec>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(MatchVarRec obj) => CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+
+    public int CompareTo(object obj) => CompareTo((MatchVarRec) obj);
+
+    public int CompareTo(object obj, IComparer comp)
+    {
+      MatchVarRec other = (MatchVarRec) obj;
+      if (other == null)
+      {
+        return 1;
+      }
+      return HashCompare.GenericComparisonWithComparerIntrinsic(comp, varName, other.varName);
+    }
+
+    public int GetHashCode(IEqualityComparer comp)
+    {
+      int hash = 0;
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, varName) + ((hash << 6) + (hash >> 2)));
+      return hash;
+    }
+
+    public override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      MatchVarRec other = obj as MatchVarRec;
+      return other != null
+        && HashCompare.GenericEqualityWithComparerIntrinsic(comp, varName, other.varName);
+    }
+
+    public bool Equals(MatchVarRec obj)
+    {
+      return obj != null
+        && HashCompare.GenericEqualityERIntrinsic(varName, obj.varName);
+    }
+
+    public override bool Equals(object obj) => obj is MatchVarRec other && Equals(other);
+  }
+
+  /// <summary>
+  /// A value-constructor pattern: the constructor's name and its optional inner pattern.
+  /// </summary>
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.RecordType)]
+  public sealed class MatchValConRec : IEquatable<MatchValConRec>, IStructuralEquatable, IComparable<MatchValConRec>, IComparable, IStructuralComparable
+  {
+    public MatchValConRec(Tuple<Tuple<Position, Position>, string> name, FSharpOption<Tuple<Tuple<Position, Position>, Pattern>> innerPattern)
+    {
+      this.name = name;
+      this.innerPattern = innerPattern;
+    }
+
+    [CompilationMapping(SourceConstructFlags.Field, 0)]
+    public Tuple<Tuple<Position, Position>, string> name { get; }
+
+    [CompilationMapping(SourceConstructFlags.Field, 1)]
+    public FSharpOption<Tuple<Tuple<Position, Position>, Pattern>> innerPattern { get; }
+
+    public override string ToString()
+    {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MatchValConRec, string>, Unit, string, string, MatchValConRec>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(MatchValConRec obj) => CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+
+    public int CompareTo(object obj) => CompareTo((MatchValConRec) obj);
+
+    public int CompareTo(object obj, IComparer comp)
+    {
+      MatchValConRec other = (MatchValConRec) obj;
+      if (other == null)
+      {
+        return 1;
+      }
+      int result = HashCompare.GenericComparisonWithComparerIntrinsic(comp, name, other.name);
+      if (result != 0)
+      {
+        return result;
+      }
+      return HashCompare.GenericComparisonWithComparerIntrinsic(comp, innerPattern, other.innerPattern);
+    }
+
+    public int GetHashCode(IEqualityComparer comp)
+    {
+      int hash = 0;
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, innerPattern) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, name) + ((hash << 6) + (hash >> 2)));
+      return hash;
+    }
+
+    public override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      MatchValConRec other = obj as MatchValConRec;
+      return other != null
+        && HashCompare.GenericEqualityWithComparerIntrinsic(comp, name, other.name)
+        && HashCompare.GenericEqualityWithComparerIntrinsic(comp, innerPattern, other.innerPattern);
+    }
+
+    public bool Equals(MatchValConRec obj)
+    {
+      return obj != null
+        && HashCompare.GenericEqualityERIntrinsic(name, obj.name)
+        && HashCompare.GenericEqualityERIntrinsic(innerPattern, obj.innerPattern);
+    }
+
+    public override bool Equals(object obj) => obj is MatchValConRec other && Equals(other);
+  }
+
+  /// <summary>
+  /// A record pattern: the record's name and its list of field name and pattern.
+  /// </summary>
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.RecordType)]
+  public sealed class MatchRecConRec : IEquatable<MatchRecConRec>, IStructuralEquatable, IComparable<MatchRecConRec>, IComparable, IStructuralComparable
+  {
+    public MatchRecConRec(Tuple<Tuple<Position, Position>, string> name, Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Tuple<Position, Position>, string>, Tuple<Tuple<Position, Position>, Pattern>>>> fields)
+    {
+      this.name = name;
+      this.fields = fields;
+    }
+
+    [CompilationMapping(SourceConstructFlags.Field, 0)]
+    public Tuple<Tuple<Position, Position>, string> name { get; }
+
+    [CompilationMapping(SourceConstructFlags.Field, 1)]
+    public Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Tuple<Position, Position>, string>, Tuple<Tuple<Position, Position>, Pattern>>>> fields { get; }
+
+    public override string ToString()
+    {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MatchRecConRec, string>, Unit, string, string, MatchRecConRec>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(MatchRecConRec obj) => CompareTo((object) obj, LanguagePrimitives.GenericComparer);
+
+    public int CompareTo(object obj) => CompareTo((MatchRecConRec) obj);
+
+    public int CompareTo(object obj, IComparer comp)
+    {
+      MatchRecConRec other = (MatchRecConRec) obj;
+      if (other == null)
+      {
+        return 1;
+      }
+      int result = HashCompare.GenericComparisonWithComparerIntrinsic(comp, name, other.name);
+      if (result != 0)
+      {
+        return result;
+      }
+      return HashCompare.GenericComparisonWithComparerIntrinsic(comp, fields, other.fields);
+    }
+
+    public int GetHashCode(IEqualityComparer comp)
+    {
+      int hash = 0;
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, fields) + ((hash << 6) + (hash >> 2)));
+      hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, name) + ((hash << 6) + (hash >> 2)));
+      return hash;
+    }
+
+    public override int GetHashCode() => GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      MatchRecConRec other = obj as MatchRecConRec;
+      return other != null
+        && HashCompare.GenericEqualityWithComparerIntrinsic(comp, name, other.name)
+        && HashCompare.GenericEqualityWithComparerIntrinsic(comp, fields, other.fields);
+    }
+
+    public bool Equals(MatchRecConRec obj)
+    {
+      return obj != null
+        && HashCompare.GenericEqualityERIntrinsic(name, obj.name)
+        && HashCompare.GenericEqualityERIntrinsic(fields, obj.fields);
+    }
+
+    public override bool Equals(object obj) => obj is MatchRecConRec other && Equals(other);
   }
 }

@@ -9,8 +9,72 @@ using Microsoft.FSharp.Core;
 
 public static partial class Ast
 {
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.RecordType)]
   public sealed partial class ForLoopRec : IEquatable<ForLoopRec>, IStructuralEquatable, IComparable<ForLoopRec>, IComparable, IStructuralComparable
   {
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly FSharpOption<Tuple<Tuple<FParsec.Position, FParsec.Position>, TyExpr>> aus;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, string> aut;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> auu;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Direction> auv;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> auw;
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> aux;
+
+    [CompilationMapping(SourceConstructFlags.Field, 0)]
+    public FSharpOption<Tuple<Tuple<FParsec.Position, FParsec.Position>, TyExpr>> typ { get { return this.aus; } }
+
+    [CompilationMapping(SourceConstructFlags.Field, 1)]
+    public Tuple<Tuple<FParsec.Position, FParsec.Position>, string> varName { get { return this.aut; } }
+
+    [CompilationMapping(SourceConstructFlags.Field, 2)]
+    public Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> start { get { return this.auu; } }
+
+    [CompilationMapping(SourceConstructFlags.Field, 3)]
+    public Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Direction> direction { get { return this.auv; } }
+
+    [CompilationMapping(SourceConstructFlags.Field, 4)]
+    public Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> end { get { return this.auw; } }
+
+    [CompilationMapping(SourceConstructFlags.Field, 5)]
+    public Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> body { get { return this.aux; } }
+
+    public ForLoopRec(FSharpOption<Tuple<Tuple<FParsec.Position, FParsec.Position>, TyExpr>> typ, Tuple<Tuple<FParsec.Position, FParsec.Position>, string> varName, Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> start, Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Direction> direction, Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> end, Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr> body)
+    {
+      this.aus = typ;
+      this.aut = varName;
+      this.auu = start;
+      this.auv = direction;
+      this.auw = end;
+      this.aux = body;
+    }
+
+    public override string ToString()
+    {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<ForLoopRec, string>, Unit, string, string, ForLoopRec>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(ForLoopRec obj)
+    {
+      return this.CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+    }
+
+    public int CompareTo(object obj)
+    {
+      // Casts, so an argument of another type throws InvalidCastException.
+      return this.CompareTo((ForLoopRec)obj);
+    }
+
     private static int CompareSpan(IComparer comp, Tuple<FParsec.Position, FParsec.Position> left, Tuple<FParsec.Position, FParsec.Position> right)
     {
       // Spans order by start position, and the end position only breaks ties.
@@ -644,5 +708,108 @@ public static partial class Ast
       }
       return obj == null;
     }
+
+    public bool Equals(CaseRec obj)
+    {
+      return obj != null
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr>>(this.onField, obj.onField)
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Tuple<Tuple<FParsec.Position, FParsec.Position>, FSharpList<Tuple<Tuple<Tuple<FParsec.Position, FParsec.Position>, Pattern>, Tuple<Tuple<FParsec.Position, FParsec.Position>, Ast.Expr>>>>>(this.clausesField, obj.clausesField);
+    }
+
+    public override bool Equals(object obj)
+    {
+      CaseRec caseRec = obj as CaseRec;
+      return caseRec != null && this.Equals(caseRec);
+    }
+  }
+
+  // Two-field records order, hash and equate field by field, each spanned field as a whole: span,
+  // then value. The hash folds the fields in reverse order, as the other records do.
+  private static int CompareFieldPair(IComparer comp, object first1, object first2, object second1, object second2)
+  {
+    int num = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<object>(comp, first1, first2);
+    return num != 0 ? num : LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<object>(comp, second1, second2);
+  }
+
+  private static int HashFieldPair(IEqualityComparer comp, object first, object second)
+  {
+    int num = -1640531527 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<object>(comp, second);
+    return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<object>(comp, first) + ((num << 6) + (num >> 2)));
+  }
+
+  private static bool EqualsFieldPair(IEqualityComparer comp, object first1, object first2, object second1, object second2)
+  {
+    return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<object>(comp, first1, first2)
+      && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<object>(comp, second1, second2);
+  }
+
+  internal static int CompareForLoopRecRest(IComparer comp, ForLoopRec a, ForLoopRec b, Unit unitVar)
+  {
+    return CompareFieldPair(comp, a.auw, b.auw, a.aux, b.aux);
+  }
+
+  internal static bool EqualsForLoopRecRest(ForLoopRec a, ForLoopRec b, IEqualityComparer comp, Unit unitVar)
+  {
+    return EqualsFieldPair(comp, a.auw, b.auw, a.aux, b.aux);
+  }
+
+  internal static int CompareWhileLoopRec(WhileLoopRec a, WhileLoopRec b, Unit unitVar)
+  {
+    return CompareWhileLoopRecWith(LanguagePrimitives.GenericComparer, a, b, unitVar);
+  }
+
+  internal static int CompareWhileLoopRecWith(IComparer comp, WhileLoopRec a, WhileLoopRec b, Unit unitVar)
+  {
+    return CompareFieldPair(comp, a.conditionField, b.conditionField, a.bodyField, b.bodyField);
+  }
+
+  internal static int HashWhileLoopRec(IEqualityComparer comp, WhileLoopRec a, Unit unitVar)
+  {
+    return HashFieldPair(comp, a.conditionField, a.bodyField);
+  }
+
+  internal static bool EqualsWhileLoopRec(WhileLoopRec a, WhileLoopRec b, IEqualityComparer comp, Unit unitVar)
+  {
+    return EqualsFieldPair(comp, a.conditionField, b.conditionField, a.bodyField, b.bodyField);
+  }
+
+  internal static int CompareDoWhileLoopRec(DoWhileLoopRec a, DoWhileLoopRec b, Unit unitVar)
+  {
+    return CompareDoWhileLoopRecWith(LanguagePrimitives.GenericComparer, a, b, unitVar);
+  }
+
+  internal static int CompareDoWhileLoopRecWith(IComparer comp, DoWhileLoopRec a, DoWhileLoopRec b, Unit unitVar)
+  {
+    return CompareFieldPair(comp, a.conditionField, b.conditionField, a.bodyField, b.bodyField);
+  }
+
+  internal static int HashDoWhileLoopRec(IEqualityComparer comp, DoWhileLoopRec a, Unit unitVar)
+  {
+    return HashFieldPair(comp, a.conditionField, a.bodyField);
+  }
+
+  internal static bool EqualsDoWhileLoopRec(DoWhileLoopRec a, DoWhileLoopRec b, IEqualityComparer comp, Unit unitVar)
+  {
+    return EqualsFieldPair(comp, a.conditionField, b.conditionField, a.bodyField, b.bodyField);
+  }
+
+  internal static int CompareCaseRec(CaseRec a, CaseRec b, Unit unitVar)
+  {
+    return CompareCaseRecWith(LanguagePrimitives.GenericComparer, a, b, unitVar);
+  }
+
+  internal static int CompareCaseRecWith(IComparer comp, CaseRec a, CaseRec b, Unit unitVar)
+  {
+    return CompareFieldPair(comp, a.onField, b.onField, a.clausesField, b.clausesField);
+  }
+
+  internal static int HashCaseRec(IEqualityComparer comp, CaseRec a, Unit unitVar)
+  {
+    return HashFieldPair(comp, a.onField, a.clausesField);
+  }
+
+  internal static bool EqualsCaseRec(CaseRec a, CaseRec b, IEqualityComparer comp, Unit unitVar)
+  {
+    return EqualsFieldPair(comp, a.onField, b.onField, a.clausesField, b.clausesField);
   }
 }

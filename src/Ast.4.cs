@@ -15,8 +15,151 @@ public static partial class Ast
   /// The binary operations of the language, including comparison, normal maths
   /// stuff, and so on.
   /// </summary>
+  [Serializable]
+  [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
+  [DebuggerDisplay("{__DebugDisplay(),nq}")]
+  [CompilationMapping(SourceConstructFlags.SumType)]
   public sealed partial class BinaryOps : IEquatable<BinaryOps>, IStructuralEquatable, IComparable<BinaryOps>, IComparable, IStructuralComparable
   {
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly int _tag;
+
+    internal static readonly BinaryOps _unique_Add = new BinaryOps(0);
+    internal static readonly BinaryOps _unique_Subtract = new BinaryOps(1);
+    internal static readonly BinaryOps _unique_Multiply = new BinaryOps(2);
+    internal static readonly BinaryOps _unique_Divide = new BinaryOps(3);
+    internal static readonly BinaryOps _unique_Modulo = new BinaryOps(4);
+    internal static readonly BinaryOps _unique_BitwiseOr = new BinaryOps(5);
+    internal static readonly BinaryOps _unique_BitwiseAnd = new BinaryOps(6);
+    internal static readonly BinaryOps _unique_BitwiseXor = new BinaryOps(7);
+    internal static readonly BinaryOps _unique_LogicalOr = new BinaryOps(8);
+    internal static readonly BinaryOps _unique_LogicalAnd = new BinaryOps(9);
+    internal static readonly BinaryOps _unique_Equal = new BinaryOps(10);
+    internal static readonly BinaryOps _unique_NotEqual = new BinaryOps(11);
+    internal static readonly BinaryOps _unique_GreaterOrEqual = new BinaryOps(12);
+    internal static readonly BinaryOps _unique_LessOrEqual = new BinaryOps(13);
+    internal static readonly BinaryOps _unique_Greater = new BinaryOps(14);
+    internal static readonly BinaryOps _unique_Less = new BinaryOps(15);
+    internal static readonly BinaryOps _unique_BitshiftLeft = new BinaryOps(16);
+    internal static readonly BinaryOps _unique_BitshiftRight = new BinaryOps(17);
+    internal static readonly BinaryOps _unique_Pipe = new BinaryOps(18);
+
+    [DebuggerNonUserCode]
+    internal BinaryOps(int _tag)
+    {
+      this._tag = _tag;
+    }
+
+    public static BinaryOps Add
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+      get => _unique_Add;
+    }
+
+    public bool IsAdd => Tag == 0;
+
+    public static BinaryOps Subtract
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+      get => _unique_Subtract;
+    }
+
+    public bool IsSubtract => Tag == 1;
+
+    public static BinaryOps Multiply
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
+      get => _unique_Multiply;
+    }
+
+    public bool IsMultiply => Tag == 2;
+
+    public static BinaryOps Divide
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
+      get => _unique_Divide;
+    }
+
+    public bool IsDivide => Tag == 3;
+
+    public static BinaryOps Modulo
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
+      get => _unique_Modulo;
+    }
+
+    public bool IsModulo => Tag == 4;
+
+    public static BinaryOps BitwiseOr
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
+      get => _unique_BitwiseOr;
+    }
+
+    public bool IsBitwiseOr => Tag == 5;
+
+    public static BinaryOps BitwiseAnd
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
+      get => _unique_BitwiseAnd;
+    }
+
+    public bool IsBitwiseAnd => Tag == 6;
+
+    public static BinaryOps BitwiseXor
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 7)]
+      get => _unique_BitwiseXor;
+    }
+
+    public bool IsBitwiseXor => Tag == 7;
+
+    public static BinaryOps LogicalOr
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 8)]
+      get => _unique_LogicalOr;
+    }
+
+    public bool IsLogicalOr => Tag == 8;
+
+    public static BinaryOps LogicalAnd
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 9)]
+      get => _unique_LogicalAnd;
+    }
+
+    public bool IsLogicalAnd => Tag == 9;
+
+    public static BinaryOps Equal
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 10)]
+      get => _unique_Equal;
+    }
+
+    public bool IsEqual => Tag == 10;
+
+    public static BinaryOps NotEqual
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 11)]
+      get => _unique_NotEqual;
+    }
+
+    public bool IsNotEqual => Tag == 11;
+
+    public static BinaryOps GreaterOrEqual
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 12)]
+      get => _unique_GreaterOrEqual;
+    }
+
+    public bool IsGreaterOrEqual => Tag == 12;
+
+    public static BinaryOps LessOrEqual
+    {
+      [CompilationMapping(SourceConstructFlags.UnionCase, 13)]
+      get => _unique_LessOrEqual;
+    }
+
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool IsLessOrEqual
@@ -700,6 +843,30 @@ public static partial class Ast
       // Both span positions and both nodes feed the hash, matching the six parts that decide the
       // comparison.
       return 0;
+    }
+
+    public override int GetHashCode()
+    {
+      return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+    }
+
+    public bool Equals(object obj, IEqualityComparer comp)
+    {
+      return obj is ArrayMutationRec other
+        && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _array, other._array)
+        && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, _index, other._index);
+    }
+
+    public bool Equals(ArrayMutationRec obj)
+    {
+      return obj != null
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_array, obj._array)
+        && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(_index, obj._index);
+    }
+
+    public override bool Equals(object obj)
+    {
+      return obj is ArrayMutationRec other && Equals(other);
     }
   }
 }

@@ -3,8 +3,83 @@ using System.Collections.Generic;
 
 public static partial class Ast
 {
+    /// <summary>
+    /// A binary arithmetic operation on two capacity expressions, each part with its own span.
+    /// </summary>
+    [Serializable]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
     public sealed partial class CapacityArithOpRec : IEquatable<CapacityArithOpRec>, System.Collections.IStructuralEquatable, IComparable<CapacityArithOpRec>, IComparable, System.Collections.IStructuralComparable
     {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> ath;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityArithOp> ati;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> atj;
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
+        public Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> left
+        {
+            get
+            {
+                return ath;
+            }
+        }
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
+        public Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityArithOp> op
+        {
+            get
+            {
+                return ati;
+            }
+        }
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
+        public Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> right
+        {
+            get
+            {
+                return atj;
+            }
+        }
+        public CapacityArithOpRec(Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> left, Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityArithOp> op, Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> right)
+        {
+            ath = left;
+            ati = op;
+            atj = right;
+        }
+        public override string ToString()
+        {
+            return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CapacityArithOpRec, string>, Microsoft.FSharp.Core.Unit, string, string, CapacityArithOpRec>("%+A")).Invoke(this);
+        }
+        public int CompareTo(CapacityArithOpRec obj)
+        {
+            return CompareTo((object)obj, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+        }
+        public int CompareTo(object obj)
+        {
+            return CompareTo((CapacityArithOpRec)obj);
+        }
+        /// <summary>
+        /// Orders by ath, then ati, then atj; within each, span start, span end, then the value.
+        /// A null argument sorts below any instance.
+        /// </summary>
+        public int CompareTo(object obj, System.Collections.IComparer comp)
+        {
+            var other = (CapacityArithOpRec)obj;
+            if (other == null)
+            {
+                return 1;
+            }
+            int result = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, ath, other.ath);
+            if (result == 0)
+            {
+                result = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, ati, other.ati);
+            }
+            if (result == 0)
+            {
+                result = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, atj, other.atj);
+            }
+            return result;
+        }
         /// <summary>
         /// Folds the three fields into one hash, in the order atj, ati, ath. Each step carries the
         /// running num forward, so reordering the steps changes every hash value. That does not
@@ -227,12 +302,14 @@ public static partial class Ast
     /// both parts.
     /// </summary>
     [Serializable]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
     public sealed class CapacityUnaryOpRec : IEquatable<CapacityUnaryOpRec>, System.Collections.IStructuralEquatable, IComparable<CapacityUnaryOpRec>, IComparable, System.Collections.IStructuralComparable
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityUnaryOp> _op;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> _term;
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
         public Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityUnaryOp> op
         {
             get
@@ -240,6 +317,7 @@ public static partial class Ast
                 return _op;
             }
         }
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
         public Tuple<Tuple<FParsec.Position, FParsec.Position>, CapacityExpr> term
         {
             get
@@ -611,9 +689,176 @@ public static partial class Ast
             return false;
         }
     }
+    /// <summary>
+    /// The arithmetic operators of a capacity expression.
+    /// </summary>
+    [Serializable]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
+    public sealed class CapacityArithOp : IEquatable<CapacityArithOp>, System.Collections.IStructuralEquatable, IComparable<CapacityArithOp>, IComparable, System.Collections.IStructuralComparable
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal readonly int _tag;
+        internal static readonly CapacityArithOp _unique_CapAdd = new CapacityArithOp(0);
+        internal static readonly CapacityArithOp _unique_CapSubtract = new CapacityArithOp(1);
+        internal static readonly CapacityArithOp _unique_CapMultiply = new CapacityArithOp(2);
+        internal static readonly CapacityArithOp _unique_CapDivide = new CapacityArithOp(3);
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal CapacityArithOp(int _tag)
+        {
+            this._tag = _tag;
+        }
+        public static CapacityArithOp CapAdd
+        {
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
+            get { return _unique_CapAdd; }
+        }
+        public bool IsCapAdd
+        {
+            get { return _tag == 0; }
+        }
+        public static CapacityArithOp CapSubtract
+        {
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
+            get { return _unique_CapSubtract; }
+        }
+        public bool IsCapSubtract
+        {
+            get { return _tag == 1; }
+        }
+        public static CapacityArithOp CapMultiply
+        {
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 2)]
+            get { return _unique_CapMultiply; }
+        }
+        public bool IsCapMultiply
+        {
+            get { return _tag == 2; }
+        }
+        public static CapacityArithOp CapDivide
+        {
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 3)]
+            get { return _unique_CapDivide; }
+        }
+        public bool IsCapDivide
+        {
+            get { return _tag == 3; }
+        }
+        public int Tag
+        {
+            get { return _tag; }
+        }
+        public override string ToString()
+        {
+            return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CapacityArithOp, string>, Microsoft.FSharp.Core.Unit, string, string, CapacityArithOp>("%+A")).Invoke(this);
+        }
+        /// <summary>
+        /// Orders by tag; a null argument sorts below any instance.
+        /// </summary>
+        public int CompareTo(CapacityArithOp obj)
+        {
+            return obj == null ? 1 : _tag - obj._tag;
+        }
+        public int CompareTo(object obj)
+        {
+            return CompareTo((CapacityArithOp)obj);
+        }
+        public int CompareTo(object obj, System.Collections.IComparer comp)
+        {
+            return CompareTo((CapacityArithOp)obj);
+        }
+        public int GetHashCode(System.Collections.IEqualityComparer comp)
+        {
+            return _tag;
+        }
+        public override int GetHashCode()
+        {
+            return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        }
+        public bool Equals(object obj, System.Collections.IEqualityComparer comp)
+        {
+            return Equals(obj);
+        }
+        public bool Equals(CapacityArithOp obj)
+        {
+            return obj != null && _tag == obj._tag;
+        }
+        public override bool Equals(object obj)
+        {
+            return obj is CapacityArithOp other && Equals(other);
+        }
+    }
+    /// <summary>
+    /// The unary operator of a capacity expression: negation.
+    /// </summary>
+    [Serializable]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
+    public sealed class CapacityUnaryOp : IEquatable<CapacityUnaryOp>, System.Collections.IStructuralEquatable, IComparable<CapacityUnaryOp>, IComparable, System.Collections.IStructuralComparable
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal readonly int _tag;
+        internal static readonly CapacityUnaryOp _unique_CapNegate = new CapacityUnaryOp(0);
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal CapacityUnaryOp(int _tag)
+        {
+            this._tag = _tag;
+        }
+        public static CapacityUnaryOp CapNegate
+        {
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
+            get { return _unique_CapNegate; }
+        }
+        public bool IsCapNegate
+        {
+            get { return _tag == 0; }
+        }
+        public int Tag
+        {
+            get { return 0; }
+        }
+        public override string ToString()
+        {
+            return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CapacityUnaryOp, string>, Microsoft.FSharp.Core.Unit, string, string, CapacityUnaryOp>("%+A")).Invoke(this);
+        }
+        /// <summary>
+        /// Orders by tag; a null argument sorts below any instance.
+        /// </summary>
+        public int CompareTo(CapacityUnaryOp obj)
+        {
+            return obj == null ? 1 : _tag - obj._tag;
+        }
+        public int CompareTo(object obj)
+        {
+            return CompareTo((CapacityUnaryOp)obj);
+        }
+        public int CompareTo(object obj, System.Collections.IComparer comp)
+        {
+            return CompareTo((CapacityUnaryOp)obj);
+        }
+        public int GetHashCode(System.Collections.IEqualityComparer comp)
+        {
+            return _tag;
+        }
+        public override int GetHashCode()
+        {
+            return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        }
+        public bool Equals(object obj, System.Collections.IEqualityComparer comp)
+        {
+            return Equals(obj);
+        }
+        public bool Equals(CapacityUnaryOp obj)
+        {
+            return obj != null && _tag == obj._tag;
+        }
+        public override bool Equals(object obj)
+        {
+            return obj is CapacityUnaryOp other && Equals(other);
+        }
+    }
     [Serializable]
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     [System.Diagnostics.DebuggerDisplay("{DebugDisplay(),nq}")]
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
     public abstract partial class CapacityExpr : IEquatable<CapacityExpr>, System.Collections.IStructuralEquatable, IComparable<CapacityExpr>, IComparable, System.Collections.IStructuralComparable
     {
         /// <summary>
@@ -634,6 +879,7 @@ public static partial class Ast
         /// <summary>
         /// Wraps a name string together with its position pair.
         /// </summary>
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 0)]
         public static CapacityExpr NewCapacityNameExpr(Tuple<Tuple<FParsec.Position, FParsec.Position>, string> item)
         {
             return new CapacityExpr.CapacityNameExpr(item);
@@ -651,6 +897,7 @@ public static partial class Ast
         /// <summary>
         /// Wraps an arithmetic record. Its positions live inside the record, not on this case.
         /// </summary>
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
         public static CapacityExpr NewCapacityOp(CapacityArithOpRec item)
         {
             return new CapacityExpr.CapacityOp(item);
@@ -665,6 +912,7 @@ public static partial class Ast
                 return (this._tag == 1);
             }
         }
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 2)]
         public static CapacityExpr NewCapacityUnaryOp(CapacityUnaryOpRec item)
         {
             return new CapacityExpr.CapacityUnaryOp(item);
@@ -682,6 +930,7 @@ public static partial class Ast
         /// <summary>
         /// The constant is held as a long together with its position pair.
         /// </summary>
+        [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 3)]
         public static CapacityExpr NewCapacityConst(Tuple<Tuple<FParsec.Position, FParsec.Position>, long> item)
         {
             return new CapacityExpr.CapacityConst(item);
@@ -727,6 +976,124 @@ public static partial class Ast
         public override string ToString()
         {
             return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CapacityExpr, string>, Microsoft.FSharp.Core.Unit, string, string, CapacityExpr>("%+A")).Invoke(this);
+        }
+        [Serializable]
+        [System.Runtime.CompilerServices.SpecialName]
+        public class CapacityNameExpr : CapacityExpr
+        {
+            internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, string> item;
+            internal CapacityNameExpr(Tuple<Tuple<FParsec.Position, FParsec.Position>, string> item) : base(0)
+            {
+                this.item = item;
+            }
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0, 0)]
+            public Tuple<Tuple<FParsec.Position, FParsec.Position>, string> Item
+            {
+                get { return item; }
+            }
+        }
+        [Serializable]
+        [System.Runtime.CompilerServices.SpecialName]
+        public class CapacityOp : CapacityExpr
+        {
+            internal readonly CapacityArithOpRec item;
+            internal CapacityOp(CapacityArithOpRec item) : base(1)
+            {
+                this.item = item;
+            }
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
+            public CapacityArithOpRec Item
+            {
+                get { return item; }
+            }
+        }
+        [Serializable]
+        [System.Runtime.CompilerServices.SpecialName]
+        public class CapacityUnaryOp : CapacityExpr
+        {
+            internal readonly CapacityUnaryOpRec item;
+            internal CapacityUnaryOp(CapacityUnaryOpRec item) : base(2)
+            {
+                this.item = item;
+            }
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 2, 0)]
+            public CapacityUnaryOpRec Item
+            {
+                get { return item; }
+            }
+        }
+        [Serializable]
+        [System.Runtime.CompilerServices.SpecialName]
+        public class CapacityConst : CapacityExpr
+        {
+            internal readonly Tuple<Tuple<FParsec.Position, FParsec.Position>, long> item;
+            internal CapacityConst(Tuple<Tuple<FParsec.Position, FParsec.Position>, long> item) : base(3)
+            {
+                this.item = item;
+            }
+            [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 3, 0)]
+            public Tuple<Tuple<FParsec.Position, FParsec.Position>, long> Item
+            {
+                get { return item; }
+            }
+        }
+        private static object ItemOf(CapacityExpr e)
+        {
+            switch (e._tag)
+            {
+                case 1: return ((CapacityOp)e).item;
+                case 2: return ((CapacityUnaryOp)e).item;
+                case 3: return ((CapacityConst)e).item;
+                default: return ((CapacityNameExpr)e).item;
+            }
+        }
+        public int CompareTo(CapacityExpr obj)
+        {
+            return CompareTo((object)obj, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+        }
+        public int CompareTo(object obj)
+        {
+            return CompareTo((CapacityExpr)obj);
+        }
+        /// <summary>
+        /// Orders by tag, then by the payload: span start, span end, then the value (a record
+        /// compares its own fields). A null argument sorts below any instance.
+        /// </summary>
+        public int CompareTo(object obj, System.Collections.IComparer comp)
+        {
+            var other = (CapacityExpr)obj;
+            if (other == null)
+            {
+                return 1;
+            }
+            if (_tag != other._tag)
+            {
+                return _tag - other._tag;
+            }
+            return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<object>(comp, ItemOf(this), ItemOf(other));
+        }
+        public int GetHashCode(System.Collections.IEqualityComparer comp)
+        {
+            return -1640531527 + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<object>(comp, ItemOf(this)) + ((_tag << 6) + (_tag >> 2)));
+        }
+        public override int GetHashCode()
+        {
+            return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        }
+        public bool Equals(object obj, System.Collections.IEqualityComparer comp)
+        {
+            return obj is CapacityExpr other && _tag == other._tag && Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<object>(comp, ItemOf(this), ItemOf(other));
+        }
+        /// <summary>
+        /// Uses F# equivalence-relation equality on the payload.
+        /// </summary>
+        public bool Equals(CapacityExpr obj)
+        {
+            return obj != null && _tag == obj._tag && Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<object>(ItemOf(this), ItemOf(obj));
+        }
+        public override bool Equals(object obj)
+        {
+            return obj is CapacityExpr other && Equals(other);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using static Ast;
 using Microsoft.FSharp.Collections;
@@ -74,10 +76,10 @@ public static partial class Parse {
         }
         else {
           if (asciiOnly) {
-            // With asciiOnly, only code points 2 through 126 continue a run. Any other character
+            // With asciiOnly, only code points 0 through 127 continue a run. Any other character
             // stops the run. Because that character is neither a backslash nor the delimiter, the
             // literal then fails at that point.
-            return 1 < ch && ch < 127;
+            return ch < 128;
           }
           else {
             return true;
@@ -122,6 +124,146 @@ public static partial class Parse {
     // Plain runs and escapes alternate and are joined into one string. For example, "a\nb" gives
     // "a", a newline and "b". An empty literal gives an empty string.
     return between(skipChar<a>(containingChar), skipChar<a>(containingChar), stringsSepBy(plainChars, escapedChar));
+  }
+
+  /// <summary>
+  /// A suffix that continues the expression on its left: call arguments, an array index, a type
+  /// constraint, a field access or an unsafe type cast.
+  /// </summary>
+  [Serializable]
+  [CompilationMapping(SourceConstructFlags.SumType)]
+  public abstract class LeftRecursiveExp : IEquatable<LeftRecursiveExp>, IStructuralEquatable, IComparable<LeftRecursiveExp>, IComparable, IStructuralComparable {
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    internal readonly int _tag;
+
+    [DebuggerNonUserCode]
+    internal LeftRecursiveExp(int _tag) { this._tag = _tag; }
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+    public static LeftRecursiveExp NewCallArgs(Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> item) { return new CallArgs(item); }
+    public bool IsCallArgs { get { return _tag == 0; } }
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+    public static LeftRecursiveExp NewArrayIndex(Tuple<Tuple<Position, Position>, Expr> item) { return new ArrayIndex(item); }
+    public bool IsArrayIndex { get { return _tag == 1; } }
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
+    public static LeftRecursiveExp NewTypeConstraintType(Tuple<Tuple<Position, Position>, TyExpr> item) { return new TypeConstraintType(item); }
+    public bool IsTypeConstraintType { get { return _tag == 2; } }
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
+    public static LeftRecursiveExp NewFieldAccessName(Tuple<Tuple<Position, Position>, string> item) { return new FieldAccessName(item); }
+    public bool IsFieldAccessName { get { return _tag == 3; } }
+
+    [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
+    public static LeftRecursiveExp NewUnsafeTypeCastType(Tuple<Tuple<Position, Position>, TyExpr> item) { return new UnsafeTypeCastType(item); }
+    public bool IsUnsafeTypeCastType { get { return _tag == 4; } }
+
+    public int Tag { get { return _tag; } }
+
+    [Serializable]
+    [SpecialName]
+    public class CallArgs : LeftRecursiveExp {
+      internal readonly Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> item;
+      internal CallArgs(Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> item) : base(0) { this.item = item; }
+      [CompilationMapping(SourceConstructFlags.Field, 0, 0)]
+      public Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> Item { get { return item; } }
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class ArrayIndex : LeftRecursiveExp {
+      internal readonly Tuple<Tuple<Position, Position>, Expr> item;
+      internal ArrayIndex(Tuple<Tuple<Position, Position>, Expr> item) : base(1) { this.item = item; }
+      [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
+      public Tuple<Tuple<Position, Position>, Expr> Item { get { return item; } }
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class TypeConstraintType : LeftRecursiveExp {
+      internal readonly Tuple<Tuple<Position, Position>, TyExpr> item;
+      internal TypeConstraintType(Tuple<Tuple<Position, Position>, TyExpr> item) : base(2) { this.item = item; }
+      [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
+      public Tuple<Tuple<Position, Position>, TyExpr> Item { get { return item; } }
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class FieldAccessName : LeftRecursiveExp {
+      internal readonly Tuple<Tuple<Position, Position>, string> item;
+      internal FieldAccessName(Tuple<Tuple<Position, Position>, string> item) : base(3) { this.item = item; }
+      [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
+      public Tuple<Tuple<Position, Position>, string> Item { get { return item; } }
+    }
+
+    [Serializable]
+    [SpecialName]
+    public class UnsafeTypeCastType : LeftRecursiveExp {
+      internal readonly Tuple<Tuple<Position, Position>, TyExpr> item;
+      internal UnsafeTypeCastType(Tuple<Tuple<Position, Position>, TyExpr> item) : base(4) { this.item = item; }
+      [CompilationMapping(SourceConstructFlags.Field, 4, 0)]
+      public Tuple<Tuple<Position, Position>, TyExpr> Item { get { return item; } }
+    }
+
+    private static object ItemOf(LeftRecursiveExp u) {
+      switch (u._tag) {
+        case 1: return ((ArrayIndex)u).item;
+        case 2: return ((TypeConstraintType)u).item;
+        case 3: return ((FieldAccessName)u).item;
+        case 4: return ((UnsafeTypeCastType)u).item;
+        default: return ((CallArgs)u).item;
+      }
+    }
+
+    public override string ToString() {
+      return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<LeftRecursiveExp, string>, Unit, string, string, LeftRecursiveExp>("%+A")).Invoke(this);
+    }
+
+    public int CompareTo(LeftRecursiveExp obj) {
+      if (obj == null) {
+        return 1;
+      }
+      if (_tag != obj._tag) {
+        return _tag - obj._tag;
+      }
+      return ada(this, obj, null);
+    }
+
+    public int CompareTo(object obj) {
+      return CompareTo((LeftRecursiveExp)obj);
+    }
+
+    public int CompareTo(object obj, IComparer comp) {
+      LeftRecursiveExp other = (LeftRecursiveExp)obj;
+      if (other == null) {
+        return 1;
+      }
+      if (_tag != other._tag) {
+        return _tag - other._tag;
+      }
+      return adb(comp, this, other, null);
+    }
+
+    public int GetHashCode(IEqualityComparer comp) {
+      return this == null ? 0 : adc(comp, this, null);
+    }
+
+    public sealed override int GetHashCode() {
+      return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+    }
+
+    public bool Equals(object obj, IEqualityComparer comp) {
+      return obj is LeftRecursiveExp other && _tag == other._tag && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<object>(comp, ItemOf(this), ItemOf(other));
+    }
+
+    public bool Equals(LeftRecursiveExp obj) {
+      return obj != null && _tag == obj._tag && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<object>(ItemOf(this), ItemOf(obj));
+    }
+
+    public sealed override bool Equals(object obj) {
+      return obj is LeftRecursiveExp other && Equals(other);
+    }
   }
 
   internal static int ada(LeftRecursiveExp @this, LeftRecursiveExp obj, Unit unitVar) {
@@ -329,5 +471,19 @@ public static partial class Parse {
           return hash;
         }
     }
+  }
+}
+
+namespace j {
+  /// <summary>
+  /// Holds the comment and whitespace parsers of Parse, each built once.
+  /// </summary>
+  internal static class qn {
+    internal static readonly FSharpFunc<CharStream<Unit>, Reply<Unit>> ais = op_GreaterGreaterDot(skipString<Unit>("//"), skipRestOfLine<Unit>(true));
+    internal static readonly FSharpFunc<CharStream<Unit>, Reply<Unit>> ait = op_GreaterGreaterDot(skipString<Unit>("/*"), skipCharsTillString<Unit>("*/", true, int.MaxValue));
+    // One whitespace run or one comment; each alternative consumes input when it succeeds.
+    private static readonly FSharpFunc<CharStream<Unit>, Reply<Unit>> piece = op_LessBarGreater(op_LessBarGreater(spaces1<Unit>(), ais), ait);
+    internal static readonly FSharpFunc<CharStream<Unit>, Reply<Unit>> aiu = skipMany(piece);
+    internal static readonly FSharpFunc<CharStream<Unit>, Reply<Unit>> aiv = skipMany1(piece);
   }
 }

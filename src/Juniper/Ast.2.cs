@@ -3,12 +3,131 @@ using FParsec;
 using Microsoft.FSharp.Core;
 using static Microsoft.FSharp.Core.LanguagePrimitives.HashCompare;
 
-namespace Juniper
-{
     public static partial class Ast
     {
+        [global::System.Serializable]
+        [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.SumType)]
         public abstract partial class LeftAssign : global::System.IEquatable<LeftAssign>, global::System.Collections.IStructuralEquatable, global::System.IComparable<LeftAssign>, global::System.IComparable, global::System.Collections.IStructuralComparable
         {
+            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+            internal readonly int _tag;
+
+            [global::System.Diagnostics.DebuggerNonUserCode]
+            internal LeftAssign(int _tag)
+            {
+                this._tag = _tag;
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+            public static LeftAssign NewVarMutation(Tuple<Tuple<Position, Position>, string> item)
+            {
+                return new VarMutation(item);
+            }
+
+            public bool IsVarMutation
+            {
+                get { return _tag == 0; }
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+            public static LeftAssign NewModQualifierMutation(Tuple<Tuple<Position, Position>, ModQualifierRec> item)
+            {
+                return new ModQualifierMutation(item);
+            }
+
+            public bool IsModQualifierMutation
+            {
+                get { return _tag == 1; }
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.UnionCase, 2)]
+            public static LeftAssign NewArrayMutation(ArrayMutationRec item)
+            {
+                return new ArrayMutation(item);
+            }
+
+            public bool IsArrayMutation
+            {
+                get { return _tag == 2; }
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.UnionCase, 3)]
+            public static LeftAssign NewRecordMutation(RecordMutationRec item)
+            {
+                return new RecordMutation(item);
+            }
+
+            public bool IsRecordMutation
+            {
+                get { return _tag == 3; }
+            }
+
+            public int Tag
+            {
+                get { return _tag; }
+            }
+
+            public override string ToString()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(
+                    new PrintfFormat<FSharpFunc<LeftAssign, string>, Unit, string, string, LeftAssign>("%+A")).Invoke(this);
+            }
+
+            private static object ItemOf(LeftAssign target)
+            {
+                switch (target.Tag)
+                {
+                    case 1: return ((ModQualifierMutation)target).item;
+                    case 2: return ((ArrayMutation)target).item;
+                    case 3: return ((RecordMutation)target).item;
+                    default: return ((VarMutation)target).item;
+                }
+            }
+
+            public int CompareTo(LeftAssign obj)
+            {
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
+            }
+
+            public int CompareTo(object obj)
+            {
+                return CompareTo((LeftAssign)obj);
+            }
+
+            /// <summary>
+            /// Orders by case first, then by the payload: span start, span end, then the value.
+            /// A null argument sorts below any instance.
+            /// </summary>
+            public int CompareTo(object obj, global::System.Collections.IComparer comp)
+            {
+                LeftAssign other = (LeftAssign)obj;
+                if (other == null)
+                {
+                    return 1;
+                }
+                if (_tag != other._tag)
+                {
+                    return _tag - other._tag;
+                }
+                return GenericComparisonWithComparerIntrinsic<object>(comp, ItemOf(this), ItemOf(other));
+            }
+
+            public int GetHashCode(global::System.Collections.IEqualityComparer comp)
+            {
+                return -1640531527 + (GenericHashWithComparerIntrinsic<object>(comp, ItemOf(this)) + ((_tag << 6) + (_tag >> 2)));
+            }
+
+            public override int GetHashCode()
+            {
+                return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            }
+
+            public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
+            {
+                LeftAssign other = obj as LeftAssign;
+                return other != null && _tag == other._tag && GenericEqualityWithComparerIntrinsic<object>(comp, ItemOf(this), ItemOf(other));
+            }
+
             /// <summary>
             /// Compares two assignment targets structurally. The tags are checked first so that
             /// both sides can be cast to the same case; different cases are never equal. Source
@@ -335,5 +454,156 @@ namespace Juniper
                 }
             }
         }
+
+        /// <summary>
+        /// A module-qualified name: the module, then the name inside it, each with its span.
+        /// </summary>
+        [global::System.Serializable]
+        [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.RecordType)]
+        public sealed class ModQualifierRec : global::System.IEquatable<ModQualifierRec>, global::System.Collections.IStructuralEquatable, global::System.IComparable<ModQualifierRec>, global::System.IComparable, global::System.Collections.IStructuralComparable
+        {
+            public ModQualifierRec(Tuple<Tuple<Position, Position>, string> @module, Tuple<Tuple<Position, Position>, string> name)
+            {
+                this.@module = @module;
+                this.name = name;
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.Field, 0)]
+            public Tuple<Tuple<Position, Position>, string> @module { get; }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.Field, 1)]
+            public Tuple<Tuple<Position, Position>, string> name { get; }
+
+            public override string ToString()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(
+                    new PrintfFormat<FSharpFunc<ModQualifierRec, string>, Unit, string, string, ModQualifierRec>("%+A")).Invoke(this);
+            }
+
+            public int CompareTo(ModQualifierRec obj)
+            {
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
+            }
+
+            public int CompareTo(object obj)
+            {
+                return CompareTo((ModQualifierRec)obj);
+            }
+
+            public int CompareTo(object obj, global::System.Collections.IComparer comp)
+            {
+                ModQualifierRec other = (ModQualifierRec)obj;
+                if (other == null)
+                {
+                    return 1;
+                }
+                int result = GenericComparisonWithComparerIntrinsic(comp, @module, other.@module);
+                return result != 0 ? result : GenericComparisonWithComparerIntrinsic(comp, name, other.name);
+            }
+
+            public int GetHashCode(global::System.Collections.IEqualityComparer comp)
+            {
+                int hash = -1640531527 + GenericHashWithComparerIntrinsic(comp, name);
+                return -1640531527 + (GenericHashWithComparerIntrinsic(comp, @module) + ((hash << 6) + (hash >> 2)));
+            }
+
+            public override int GetHashCode()
+            {
+                return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            }
+
+            public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
+            {
+                ModQualifierRec other = obj as ModQualifierRec;
+                return other != null
+                    && GenericEqualityWithComparerIntrinsic(comp, @module, other.@module)
+                    && GenericEqualityWithComparerIntrinsic(comp, name, other.name);
+            }
+
+            public bool Equals(ModQualifierRec obj)
+            {
+                return obj != null && GenericEqualityERIntrinsic(@module, obj.@module) && GenericEqualityERIntrinsic(name, obj.name);
+            }
+
+            public override bool Equals(object obj)
+            {
+                return obj is ModQualifierRec other && Equals(other);
+            }
+        }
+
+        /// <summary>
+        /// A record field target: the record being assigned into, then the field's name, each with its span.
+        /// </summary>
+        [global::System.Serializable]
+        [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.RecordType)]
+        public sealed class RecordMutationRec : global::System.IEquatable<RecordMutationRec>, global::System.Collections.IStructuralEquatable, global::System.IComparable<RecordMutationRec>, global::System.IComparable, global::System.Collections.IStructuralComparable
+        {
+            public RecordMutationRec(Tuple<Tuple<Position, Position>, LeftAssign> record, Tuple<Tuple<Position, Position>, string> fieldName)
+            {
+                this.record = record;
+                this.fieldName = fieldName;
+            }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.Field, 0)]
+            public Tuple<Tuple<Position, Position>, LeftAssign> record { get; }
+
+            [global::Microsoft.FSharp.Core.CompilationMapping(SourceConstructFlags.Field, 1)]
+            public Tuple<Tuple<Position, Position>, string> fieldName { get; }
+
+            public override string ToString()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(
+                    new PrintfFormat<FSharpFunc<RecordMutationRec, string>, Unit, string, string, RecordMutationRec>("%+A")).Invoke(this);
+            }
+
+            public int CompareTo(RecordMutationRec obj)
+            {
+                return CompareTo(obj, LanguagePrimitives.GenericComparer);
+            }
+
+            public int CompareTo(object obj)
+            {
+                return CompareTo((RecordMutationRec)obj);
+            }
+
+            public int CompareTo(object obj, global::System.Collections.IComparer comp)
+            {
+                RecordMutationRec other = (RecordMutationRec)obj;
+                if (other == null)
+                {
+                    return 1;
+                }
+                int result = GenericComparisonWithComparerIntrinsic(comp, record, other.record);
+                return result != 0 ? result : GenericComparisonWithComparerIntrinsic(comp, fieldName, other.fieldName);
+            }
+
+            public int GetHashCode(global::System.Collections.IEqualityComparer comp)
+            {
+                int hash = -1640531527 + GenericHashWithComparerIntrinsic(comp, fieldName);
+                return -1640531527 + (GenericHashWithComparerIntrinsic(comp, record) + ((hash << 6) + (hash >> 2)));
+            }
+
+            public override int GetHashCode()
+            {
+                return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            }
+
+            public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
+            {
+                RecordMutationRec other = obj as RecordMutationRec;
+                return other != null
+                    && GenericEqualityWithComparerIntrinsic(comp, record, other.record)
+                    && GenericEqualityWithComparerIntrinsic(comp, fieldName, other.fieldName);
+            }
+
+            public bool Equals(RecordMutationRec obj)
+            {
+                return obj != null && GenericEqualityERIntrinsic(record, obj.record) && GenericEqualityERIntrinsic(fieldName, obj.fieldName);
+            }
+
+            public override bool Equals(object obj)
+            {
+                return obj is RecordMutationRec other && Equals(other);
+            }
+        }
     }
-}

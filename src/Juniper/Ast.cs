@@ -4,12 +4,48 @@ using FParsec;
 using Microsoft.FSharp.Core;
 using HashCompare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare;
 
-namespace Juniper
-{
     public static partial class Ast
     {
+        /// <summary>
+        /// Whether a for loop counts up or down.
+        /// </summary>
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public sealed partial class Direction : IEquatable<Direction>, IStructuralEquatable, IComparable<Direction>, IComparable, IStructuralComparable
         {
+            internal readonly int _tag;
+
+            internal static readonly Direction _unique_Upto = new Direction(0);
+
+            internal static readonly Direction _unique_Downto = new Direction(1);
+
+            internal Direction(int _tag)
+            {
+                this._tag = _tag;
+            }
+
+            public static Direction Upto
+            {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
+                get { return _unique_Upto; }
+            }
+
+            public static Direction Downto
+            {
+                [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
+                get { return _unique_Downto; }
+            }
+
+            public bool IsUpto
+            {
+                get { return _tag == 0; }
+            }
+
+            public bool IsDownto
+            {
+                get { return _tag == 1; }
+            }
+
             /// <summary>
             /// Tag is the only state that equality, ordering and hashing look at, so two Direction
             /// values with the same tag are interchangeable as keys.
@@ -87,6 +123,7 @@ namespace Juniper
         /// places is unequal.
         /// </summary>
         [Serializable]
+        [CompilationMapping(SourceConstructFlags.RecordType)]
         public sealed class BinaryOpRec : IEquatable<BinaryOpRec>, IStructuralEquatable, IComparable<BinaryOpRec>, IComparable, IStructuralComparable
         {
             public BinaryOpRec(Tuple<Tuple<Position, Position>, Expr> left, Tuple<Tuple<Position, Position>, BinaryOps> op, Tuple<Tuple<Position, Position>, Expr> right)
@@ -96,10 +133,13 @@ namespace Juniper
                 this.right = right;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 0)]
             public Tuple<Tuple<Position, Position>, Expr> left { get; }
 
+            [CompilationMapping(SourceConstructFlags.Field, 1)]
             public Tuple<Tuple<Position, Position>, BinaryOps> op { get; }
 
+            [CompilationMapping(SourceConstructFlags.Field, 2)]
             public Tuple<Tuple<Position, Position>, Expr> right { get; }
 
             public override string ToString()
@@ -202,6 +242,7 @@ namespace Juniper
         /// BinaryOpRec.
         /// </summary>
         [Serializable]
+        [CompilationMapping(SourceConstructFlags.RecordType)]
         public sealed class IfElseRec : IEquatable<IfElseRec>, IStructuralEquatable, IComparable<IfElseRec>, IComparable, IStructuralComparable
         {
             public IfElseRec(Tuple<Tuple<Position, Position>, Expr> condition, Tuple<Tuple<Position, Position>, Expr> trueBranch, Tuple<Tuple<Position, Position>, Expr> falseBranch)
@@ -211,10 +252,13 @@ namespace Juniper
                 this.falseBranch = falseBranch;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 0)]
             public Tuple<Tuple<Position, Position>, Expr> condition { get; }
 
+            [CompilationMapping(SourceConstructFlags.Field, 1)]
             public Tuple<Tuple<Position, Position>, Expr> trueBranch { get; }
 
+            [CompilationMapping(SourceConstructFlags.Field, 2)]
             public Tuple<Tuple<Position, Position>, Expr> falseBranch { get; }
 
             public override string ToString()
@@ -306,6 +350,7 @@ namespace Juniper
         }
 
         [Serializable]
+        [CompilationMapping(SourceConstructFlags.RecordType)]
         public sealed partial class LetRec : IEquatable<LetRec>, IStructuralEquatable, IComparable<LetRec>, IComparable, IStructuralComparable
         {
             public LetRec(Tuple<Tuple<Position, Position>, Pattern> left, Tuple<Tuple<Position, Position>, Expr> right)
@@ -314,8 +359,10 @@ namespace Juniper
                 this.right = right;
             }
 
+            [CompilationMapping(SourceConstructFlags.Field, 0)]
             public Tuple<Tuple<Position, Position>, Pattern> left { get; }
 
+            [CompilationMapping(SourceConstructFlags.Field, 1)]
             public Tuple<Tuple<Position, Position>, Expr> right { get; }
 
             public override string ToString()
@@ -348,6 +395,54 @@ namespace Juniper
                 // Any type other than LetRec makes the cast throw.
                 return CompareTo((LetRec)obj);
             }
+
+            public int CompareTo(object obj, IComparer comp)
+            {
+                LetRec other = (LetRec)obj;
+                if (other == null)
+                {
+                    return 1;
+                }
+                int result = HashCompare.GenericComparisonWithComparerIntrinsic(comp, left, other.left);
+                if (result != 0)
+                {
+                    return result;
+                }
+                return HashCompare.GenericComparisonWithComparerIntrinsic(comp, right, other.right);
+            }
+
+            public int GetHashCode(IEqualityComparer comp)
+            {
+                int hash = 0;
+                hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, right) + ((hash << 6) + (hash >> 2)));
+                hash = -1640531527 + (HashCompare.GenericHashWithComparerIntrinsic(comp, left) + ((hash << 6) + (hash >> 2)));
+                return hash;
+            }
+
+            public override int GetHashCode()
+            {
+                return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            }
+
+            public bool Equals(object obj, IEqualityComparer comp)
+            {
+                LetRec other = obj as LetRec;
+                return other != null
+                    && HashCompare.GenericEqualityWithComparerIntrinsic(comp, left, other.left)
+                    && HashCompare.GenericEqualityWithComparerIntrinsic(comp, right, other.right);
+            }
+
+            public bool Equals(LetRec obj)
+            {
+                return obj != null
+                    && HashCompare.GenericEqualityERIntrinsic(left, obj.left)
+                    && HashCompare.GenericEqualityERIntrinsic(right, obj.right);
+            }
+
+            public override bool Equals(object obj)
+            {
+                LetRec other = obj as LetRec;
+                return other != null && Equals(other);
+            }
         }
     }
-}
