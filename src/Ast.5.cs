@@ -2,10 +2,8 @@ using FParsec;
 using Microsoft.FSharp.Core;
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using HashCompare = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare;
 
 #pragma warning disable CS1591
