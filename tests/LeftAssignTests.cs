@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Reflection;
 using Microsoft.FSharp.Core;
 using Xunit;
 using static Ast;
@@ -65,5 +67,16 @@ public class LeftAssignTests
     string s = Field("a", "i").ToString();
     foreach (string part in new[] { "RecordMutation", "ArrayMutation", "VarMutation", "VarExp", "\"a\"", "\"i\"", "\"f\"" })
       Assert.Contains(part, s);
+  }
+
+  [Fact]
+  public void DebuggerDisplayOfEachCaseNamesAMethodThatPrintsIt()
+  {
+    foreach (LeftAssign x in new[] { Var(0, "a"), Mod("m", "a"), Idx("a", "i"), Field("a", "i") })
+    {
+      string shown = x.GetType().GetCustomAttribute<DebuggerDisplayAttribute>().Value;
+      MethodInfo m = x.GetType().GetMethod(shown.Substring(1, shown.IndexOf('(') - 1), BindingFlags.Instance | BindingFlags.NonPublic);
+      Assert.StartsWith(x.ToString().Split()[0] + " ", (string)m?.Invoke(x, null));
+    }
   }
 }

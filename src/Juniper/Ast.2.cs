@@ -73,6 +73,17 @@ using static Microsoft.FSharp.Core.LanguagePrimitives.HashCompare;
                     new PrintfFormat<FSharpFunc<LeftAssign, string>, Unit, string, string, LeftAssign>("%+A")).Invoke(this);
             }
 
+            /// <summary>
+            /// Shown by the DebuggerDisplay attribute on each case class.
+            /// </summary>
+            [global::System.Runtime.CompilerServices.SpecialName]
+            [global::System.Diagnostics.DebuggerNonUserCode]
+            internal object __DebugDisplay()
+            {
+                return ExtraTopLevelOperators.PrintFormatToString(
+                    new PrintfFormat<FSharpFunc<LeftAssign, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
+            }
+
             private static object ItemOf(LeftAssign target)
             {
                 switch (target.Tag)
